@@ -1,0 +1,12 @@
+using MeliorGames.Data;
+using MeliorGames.Data.Serialization;
+
+namespace FootbalTycoon.Configs
+{
+	/// <summary>
+	/// No code in these sources reads this config yet; it is loaded with the others.
+	/// </summary>
+	public sealed class UnexpectedExpensesConfig : UnityConfig<UnexpectedExpensesConfig, JSonSerializationPolicy>
+	{
+	}
+}

@@ -1,0 +1,8 @@
+
+namespace FootbalTycoon.Domain
+{
+	public interface IChampionshipTeam
+	{
+		string Name { get; }
+	}
+}

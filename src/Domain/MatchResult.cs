@@ -1,0 +1,8 @@
+
+namespace FootbalTycoon.Domain
+{
+	public sealed class MatchResult
+	{
+		public IChampionshipTeam[] Teams;
+	}
+}

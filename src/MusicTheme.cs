@@ -1,0 +1,8 @@
+namespace FootbalTycoon
+{
+	public enum MusicTheme
+	{
+		Game,
+		Slide
+	}
+}

@@ -1,0 +1,29 @@
+namespace FootbalTycoon.Simulation
+{
+	public enum MatchEventType
+	{
+		Goal,
+		Substitute,
+		GameStart,
+		GameFinish,
+		HalfTime,
+		Penalty,
+		FreeKick,
+		CornerKick,
+		Feint,
+		BallPass,
+		ShootToScore,
+		TacticMove,
+		Tackle,
+		DynamicGoal,
+		ShootToScoreStaticGoal,
+		PenaltyStaticGoal,
+		FreeKickStaticGoal,
+		CornerKickStaticGoal,
+		OneOnOne,
+		ThrowIn,
+		RedCard,
+		YellowCard,
+		Injury
+	}
+}
