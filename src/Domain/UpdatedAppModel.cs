@@ -48,29 +48,54 @@ namespace FootbalTycoon.Domain
 		}
 
 		/// <summary>
-		/// Saves the whole model and every part to its own Documents file, so the part files read
-		/// back at start never go stale.
+		/// Saves the whole model, and each part that differs from what the model file held before or
+		/// whose file is missing, to its own Documents file. So the part files never go stale, while a
+		/// commit made at start, before the part files are read back, leaves them for that read.
 		/// </summary>
 		public override void Commit()
 		{
+			UpdatedAppModel saved = null;
+			try
+			{
+				if (IsExists(StorageType.Documents, GetName()))
+				{
+					saved = Load(StorageType.Documents, GetName());
+				}
+			}
+			catch (Exception)
+			{
+				// An unreadable model file holds no parts to compare with.
+			}
+
 			Save();
-			User.Save();
-			Team.Save();
-			Fans.Save();
-			StadiumFacilities.Save();
-			Settings.Save();
-			Sponsors.Save();
-			Trophies.Save();
-			UserNews.Save();
-			Championships.Save();
-			Flurry.Save();
-			AppReviewData.Save();
-			InAppData.Save();
-			Offers.Save();
-			Loans.Save();
-			Investments.Save();
-			TransferMarket.Save();
 			IsChanged = false;
+			CommitPart(User, saved?.User);
+			CommitPart(Team, saved?.Team);
+			CommitPart(Fans, saved?.Fans);
+			CommitPart(StadiumFacilities, saved?.StadiumFacilities);
+			CommitPart(Settings, saved?.Settings);
+			CommitPart(Sponsors, saved?.Sponsors);
+			CommitPart(Trophies, saved?.Trophies);
+			CommitPart(UserNews, saved?.UserNews);
+			CommitPart(Championships, saved?.Championships);
+			CommitPart(Flurry, saved?.Flurry);
+			CommitPart(AppReviewData, saved?.AppReviewData);
+			CommitPart(InAppData, saved?.InAppData);
+			CommitPart(Offers, saved?.Offers);
+			CommitPart(Loans, saved?.Loans);
+			CommitPart(Investments, saved?.Investments);
+			CommitPart(TransferMarket, saved?.TransferMarket);
+		}
+
+		private static void CommitPart<T>(T part, T saved) where T : UnityConfig<T, JSonSerializationPolicy>, new()
+		{
+			var policy = new JSonSerializationPolicy();
+			if (!IsExists(StorageType.Documents, UnityConfig<T, JSonSerializationPolicy>.GetName()) || saved != null && policy.Serialize(part) != policy.Serialize(saved))
+			{
+				part.SetChanged();
+			}
+
+			part.Commit();
 		}
 	}
 }

@@ -8,6 +8,7 @@ using FootbalTycoon;
 using FootbalTycoon.Domain;
 using FootbalTycoon.UI.Components;
 using FootbalTycoon.UI.Debugs;
+using FootbalTycoon.UI.Game;
 using MeliorGames;
 using MeliorGames.UI;
 using UnityEngine;
@@ -24,7 +25,11 @@ namespace UnityPlayer
 		{
 			new GameObject("AppController").AddComponent<AppController>();
 			new GameObject("DebugPanel").AddComponent<DebugPanel>();
-			Frame();
+			// The start runs over the first frames; commands are read once it has reached the game scene.
+			for (int i = 0; i < 60 && !(UIManager.CurrentScene is GameSceneController); i++)
+			{
+				Frame();
+			}
 
 			string line;
 			while ((line = Console.ReadLine()) != null)
