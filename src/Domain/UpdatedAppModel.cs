@@ -87,8 +87,16 @@ namespace FootbalTycoon.Domain
 			CommitPart(TransferMarket, saved?.TransferMarket);
 		}
 
+		/// <summary>
+		/// A part the model does not hold (a converted save may lack one) has nothing to save.
+		/// </summary>
 		private static void CommitPart<T>(T part, T saved) where T : UnityConfig<T, JSonSerializationPolicy>, new()
 		{
+			if (part == null)
+			{
+				return;
+			}
+
 			var policy = new JSonSerializationPolicy();
 			if (!IsExists(StorageType.Documents, UnityConfig<T, JSonSerializationPolicy>.GetName()) || saved != null && policy.Serialize(part) != policy.Serialize(saved))
 			{
