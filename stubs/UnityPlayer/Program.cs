@@ -20,6 +20,7 @@ namespace UnityPlayer
 		private static string _lastDrawn;
 		private static string _lastAudio;
 		private static SceneController _lastScene;
+		private static bool _wasBlockerShown;
 
 		public static void Main()
 		{
@@ -96,6 +97,12 @@ namespace UnityPlayer
 			{
 				_lastScene = UIManager.CurrentScene;
 				Console.WriteLine("scene: " + _lastScene.GetType().Name);
+			}
+
+			if (UIManager.IsBlockerShown != _wasBlockerShown)
+			{
+				_wasBlockerShown = UIManager.IsBlockerShown;
+				Console.WriteLine(_wasBlockerShown ? "blocker: shown" : "blocker: hidden");
 			}
 
 			AudioSource source = PlayerLoop.Find<AudioSource>();

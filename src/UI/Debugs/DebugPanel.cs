@@ -216,6 +216,9 @@ namespace FootbalTycoon.UI.Debugs
 
         private void LogCallback(string condition, string stackTrace, LogType type)
         {
+            // Taken before the message is added, because the message may start a new page.
+            var isOnLastPage = _page == SplitByCountRows(_debugLog, kMaxCountLogSymbols).Length - 1;
+
             if (type == LogType.Log)
             {
                 // Plain Log entries are stored without a stack trace. Every entry ends with a
@@ -260,7 +263,7 @@ namespace FootbalTycoon.UI.Debugs
             // a tester paging back is not pulled forward by fresh logs. This also overwrites a
             // jump requested by the State setter that DrawConsole has not consumed yet. The whole
             // log is re-split on every message, so the cost grows with log length.
-            _needMoveToEnd = _page == SplitByCountRows(_debugLog, kMaxCountLogSymbols).Length - 1;
+            _needMoveToEnd = isOnLastPage;
         }
 
         /// <summary>
