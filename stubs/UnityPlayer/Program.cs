@@ -134,7 +134,7 @@ namespace UnityPlayer
 			var fields = new List<string>();
 			foreach (FieldInfo field in value.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
-				if (field.DeclaringType != baseType)
+				if (field.DeclaringType != baseType && field.DeclaringType != typeof(UnityEngine.Object))
 				{
 					fields.Add(field.Name + " = " + Show(field.GetValue(value)));
 				}
