@@ -594,7 +594,7 @@ namespace FootbalTycoon.UI.Debugs
                 // reloaded only after all configs are saved.
                 AppConfig.Ads.Save(StorageType.StreamingAssets, UnityConfig<AdConfig, JSonSerializationPolicy>.GetName());
                 AppConfig.Notifications.Save(StorageType.StreamingAssets, UnityConfig<NotificationsConfig, JSonSerializationPolicy>.GetName());
-                AppConfig.Texts.Save(StorageType.StreamingAssets, UnityConfig<TextsConfig, JSonSerializationPolicy>.GetName());
+                AppConfig.Texts.Save(StorageType.StreamingAssets, string.Format(TextsConfig.FILE_NAME_FORMAT, MonoSingleton<LocalisationController>.Instance.LocalisationData.LanguageType));
                 AppConfig.InApp.Save(StorageType.StreamingAssets, UnityConfig<InAppConfig, JSonSerializationPolicy>.GetName());
                 AppConfig.Sponsors.Save(StorageType.StreamingAssets, UnityConfig<SponsorsConfig, JSonSerializationPolicy>.GetName());
                 AppConfig.News.Save(StorageType.StreamingAssets, UnityConfig<NewsConfig, JSonSerializationPolicy>.GetName());
