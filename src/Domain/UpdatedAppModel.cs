@@ -98,7 +98,7 @@ namespace FootbalTycoon.Domain
 			}
 
 			var policy = new JSonSerializationPolicy();
-			if (!IsExists(StorageType.Documents, UnityConfig<T, JSonSerializationPolicy>.GetName()) || saved != null && policy.Serialize(part) != policy.Serialize(saved))
+			if (!UnityConfig<T, JSonSerializationPolicy>.IsExists(StorageType.Documents, UnityConfig<T, JSonSerializationPolicy>.GetName()) || saved != null && policy.Serialize(part) != policy.Serialize(saved))
 			{
 				part.SetChanged();
 			}
