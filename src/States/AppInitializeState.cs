@@ -161,11 +161,11 @@ namespace FootbalTycoon.States
                         updatedAppModel.Trophies = new UserTrophies {Trophies = cupAppModel.User.Trophies.Trophies.Select(t => new Trophy {Place = t.Place, Year = t.Year, Division = t.Division, IsLeague = t.IsLeague}).ToList()};
                         // new Stack<T>(source) pushes items in enumeration order, so the last item
                         // enumerated ends up on top. Enumerating a stack yields its top first, so
-                        // copying one stack this way reverses the order.
+                        // the source is reversed to keep the newest news on top.
                         updatedAppModel.UserNews = new UserNews
                         {
-                            NewsEvents = new Stack<NewsEvent>(cupAppModel.User.UserNews.NewsEvents.Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date})),
-                            UnreadNews = new Stack<NewsEvent>(cupAppModel.User.UserNews.UnreadNews.Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date}))
+                            NewsEvents = new Stack<NewsEvent>(cupAppModel.User.UserNews.NewsEvents.Reverse().Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date})),
+                            UnreadNews = new Stack<NewsEvent>(cupAppModel.User.UserNews.UnreadNews.Reverse().Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date}))
                         };
                         updatedAppModel.Fans.Amount = cupAppModel.User.Fans.Amount;
                         updatedAppModel.Fans.CoachReaction = cupAppModel.User.Fans.CoachReaction;
@@ -223,7 +223,7 @@ namespace FootbalTycoon.States
                                 // RivalTeamFitness is the sum of CurrentFitness over the slots
                                 // that hold a player. The (int) cast drops any fraction, so a sum
                                 // of 215.75 is stored as 215.
-                                RivalTeam rivalTeam = new RivalTeam {Id = Guid.NewGuid().ToString(), Name = leagueTeam.Team.Name, Jersey = new Jersey {Pattern = leagueTeam.Team.Jersey.Pattern, PatternColor = new JerseyColor(leagueTeam.Team.Jersey.PatternColor.ColorIndex), BackColor = new JerseyColor(leagueTeam.Team.Jersey.BackColor.ColorIndex), SponsorIndex = leagueTeam.Team.Jersey.SponsorIndex}, RivalTeamFitness = (int) leagueTeam.Team.TeamPlayers.Where(s => s.Player != null).Sum(s => s.Player.CurrentFitness), TeamPlayersNames = leagueTeam.Team.TeamPlayers.Select(tp => tp.Player.ShortenedFullName).ToList()};
+                                RivalTeam rivalTeam = new RivalTeam {Id = Guid.NewGuid().ToString(), Name = leagueTeam.Team.Name, Jersey = new Jersey {Pattern = leagueTeam.Team.Jersey.Pattern, PatternColor = new JerseyColor(leagueTeam.Team.Jersey.PatternColor.ColorIndex), BackColor = new JerseyColor(leagueTeam.Team.Jersey.BackColor.ColorIndex), SponsorIndex = leagueTeam.Team.Jersey.SponsorIndex}, RivalTeamFitness = (int) leagueTeam.Team.TeamPlayers.Where(s => s.Player != null).Sum(s => s.Player.CurrentFitness), TeamPlayersNames = leagueTeam.Team.TeamPlayers.Where(tp => tp.Player != null).Select(tp => tp.Player.ShortenedFullName).ToList()};
                                 localDomainLeagueTeam = LeagueTeam.CreateLeagueTeam(rivalTeam);
                             }
                             else
@@ -291,7 +291,7 @@ namespace FootbalTycoon.States
                                     rivalTeam.Name = legacyTeam.Name;
                                     rivalTeam.Jersey = new Jersey {Pattern = legacyTeam.Jersey.Pattern, PatternColor = new JerseyColor(legacyTeam.Jersey.PatternColor.ColorIndex), BackColor = new JerseyColor(legacyTeam.Jersey.BackColor.ColorIndex), SponsorIndex = legacyTeam.Jersey.SponsorIndex};
                                     rivalTeam.RivalTeamFitness = (int) legacyTeam.TeamPlayers.Where(s => s.Player != null).Sum(s => s.Player.CurrentFitness);
-                                    rivalTeam.TeamPlayersNames = legacyTeam.TeamPlayers.Select(tp => tp.Player.ShortenedFullName).ToList();
+                                    rivalTeam.TeamPlayersNames = legacyTeam.TeamPlayers.Where(tp => tp.Player != null).Select(tp => tp.Player.ShortenedFullName).ToList();
                                     localChampionshipTeams.Add(rivalTeam);
                                 }
                                 else
@@ -392,13 +392,11 @@ namespace FootbalTycoon.States
                                 IsRetired = s.IsRetired
                             }).ToList()
                         };
-                        // Unlike the cup path, IsLeague is not copied here, so converted trophies
-                        // keep that field's default.
-                        updatedAppModel.Trophies = new UserTrophies {Trophies = appModelLeague.User.Trophies.Trophies.Select(t => new Trophy {Place = t.Place, Year = t.Year, Division = t.Division}).ToList()};
+                        updatedAppModel.Trophies = new UserTrophies {Trophies = appModelLeague.User.Trophies.Trophies.Select(t => new Trophy {Place = t.Place, Year = t.Year, Division = t.Division, IsLeague = t.IsLeague}).ToList()};
                         updatedAppModel.UserNews = new UserNews
                         {
-                            NewsEvents = new Stack<NewsEvent>(appModelLeague.User.UserNews.NewsEvents.Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date})),
-                            UnreadNews = new Stack<NewsEvent>(appModelLeague.User.UserNews.UnreadNews.Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date}))
+                            NewsEvents = new Stack<NewsEvent>(appModelLeague.User.UserNews.NewsEvents.Reverse().Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date})),
+                            UnreadNews = new Stack<NewsEvent>(appModelLeague.User.UserNews.UnreadNews.Reverse().Select(ne => new NewsEvent {Type = ne.Type, SubIndex = ne.SubIndex, Date = ne.Date}))
                         };
                         updatedAppModel.Fans.Amount = appModelLeague.User.Fans.Amount;
                         updatedAppModel.Fans.CoachReaction = appModelLeague.User.Fans.CoachReaction;
@@ -436,7 +434,7 @@ namespace FootbalTycoon.States
                             LeagueTeam localDomainLeagueTeam;
                             if (leagueTeam.Team.Name != updatedAppModel.Team.Name)
                             {
-                                RivalTeam rivalTeam = new RivalTeam {Id = Guid.NewGuid().ToString(), Name = leagueTeam.Team.Name, Jersey = new Jersey {Pattern = leagueTeam.Team.Jersey.Pattern, PatternColor = new JerseyColor(leagueTeam.Team.Jersey.PatternColor.ColorIndex), BackColor = new JerseyColor(leagueTeam.Team.Jersey.BackColor.ColorIndex), SponsorIndex = leagueTeam.Team.Jersey.SponsorIndex}, RivalTeamFitness = (int) leagueTeam.Team.TeamPlayers.Where(s => s.Player != null).Sum(s => s.Player.CurrentFitness), TeamPlayersNames = leagueTeam.Team.TeamPlayers.Select(tp => tp.Player.ShortenedFullName).ToList()};
+                                RivalTeam rivalTeam = new RivalTeam {Id = Guid.NewGuid().ToString(), Name = leagueTeam.Team.Name, Jersey = new Jersey {Pattern = leagueTeam.Team.Jersey.Pattern, PatternColor = new JerseyColor(leagueTeam.Team.Jersey.PatternColor.ColorIndex), BackColor = new JerseyColor(leagueTeam.Team.Jersey.BackColor.ColorIndex), SponsorIndex = leagueTeam.Team.Jersey.SponsorIndex}, RivalTeamFitness = (int) leagueTeam.Team.TeamPlayers.Where(s => s.Player != null).Sum(s => s.Player.CurrentFitness), TeamPlayersNames = leagueTeam.Team.TeamPlayers.Where(tp => tp.Player != null).Select(tp => tp.Player.ShortenedFullName).ToList()};
                                 localDomainLeagueTeam = LeagueTeam.CreateLeagueTeam(rivalTeam);
                             }
                             else

@@ -16,6 +16,11 @@ namespace LinqTools
 			return System.Linq.Enumerable.Where(source, predicate);
 		}
 
+		public static IEnumerable<TSource> Reverse<TSource>(this IEnumerable<TSource> source)
+		{
+			return System.Linq.Enumerable.Reverse(source);
+		}
+
 		public static List<TSource> ToList<TSource>(this IEnumerable<TSource> source)
 		{
 			return System.Linq.Enumerable.ToList(source);

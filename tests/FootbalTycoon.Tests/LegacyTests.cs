@@ -29,8 +29,9 @@ namespace FootbalTycoon.Tests
 		}
 
 		private static readonly object Own = Team("Own FC");
-		private static readonly object RivalA = Team("Rival A", Player("John", "Smith", 10.5f), Player("Kim", "Lee", 20.75f));
-		private static readonly object RivalB = Team("Rival B", Player("Ann", "Berg", 1f));
+		// Rivals' empty roster slots (null) are left out of their names and fitness.
+		private static readonly object RivalA = Team("Rival A", Player("John", "Smith", 10.5f), null, Player("Kim", "Lee", 20.75f));
+		private static readonly object RivalB = Team("Rival B", Player("Ann", "Berg", 1f), null);
 
 		private static readonly object League = new
 		{
@@ -100,8 +101,7 @@ namespace FootbalTycoon.Tests
 			Sponsor sponsor = model.Sponsors.ActiveSponsors[0];
 			Assert.Equal((2, SponsorType.Jersey, SponsorCompany.Pepsi, 300, 1), (sponsor.Level, sponsor.Type, sponsor.Company, sponsor.PaymentAmount, sponsor.PendingPayments));
 			Assert.Equal((1, 2020, DivisionType.B), (model.Trophies.Trophies[0].Place, model.Trophies.Trophies[0].Year, model.Trophies.Trophies[0].Division));
-			// Copying the stack reverses it.
-			Assert.Equal(new[] {2, 1}, model.UserNews.NewsEvents.Select(n => n.SubIndex).ToArray());
+			Assert.Equal(new[] {1, 2}, model.UserNews.NewsEvents.Select(n => n.SubIndex).ToArray());
 
 			Assert.Equal(("Own FC", 3, "Coach", 7), (model.Team.Name, model.Team.WinRecord, model.Team.Coach.Name, model.Team.Coach.GamesPlayed));
 			Assert.True(Guid.TryParse(model.Team.Id, out _));
@@ -161,7 +161,7 @@ namespace FootbalTycoon.Tests
 			TestGame.Start();
 
 			AssertCommonPartsConverted(Assert.IsType<League>(TestGame.Model.Championships.Championship));
-			Assert.False(TestGame.Model.Trophies.Trophies[0].IsLeague);
+			Assert.True(TestGame.Model.Trophies.Trophies[0].IsLeague);
 		}
 
 		[Fact]

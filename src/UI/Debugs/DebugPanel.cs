@@ -92,7 +92,8 @@ namespace FootbalTycoon.UI.Debugs
 
             // logMessageReceivedThreaded may invoke LogCallback on threads other than the main
             // thread. Everything the callback touches (_debugLog, the cached button style and the
-            // log file) is therefore written from those threads as well.
+            // log file) is therefore written from those threads as well; _debugLog and the log
+            // file are written under _logLock.
             Application.logMessageReceivedThreaded += LogCallback;
         }
 
@@ -223,7 +224,10 @@ namespace FootbalTycoon.UI.Debugs
             {
                 // Plain Log entries are stored without a stack trace. Every entry ends with a
                 // newline, so the split in SplitByCountRows always yields a trailing empty row.
-                _debugLog += type + ":\n" + condition + "\n";
+                lock (_logLock)
+                {
+                    _debugLog += type + ":\n" + condition + "\n";
+                }
             }
             else
             {
@@ -233,7 +237,10 @@ namespace FootbalTycoon.UI.Debugs
 
                 if (canSave)
                 {
-                    _debugLog += type + ":\n" + condition + "\n" + stackTrace + "\n";
+                    lock (_logLock)
+                    {
+                        _debugLog += type + ":\n" + condition + "\n" + stackTrace + "\n";
+                    }
                 }
 
                 // Yellow marks warnings but never downgrades a red button. Only Clear resets the
@@ -331,7 +338,10 @@ namespace FootbalTycoon.UI.Debugs
                 // its content until the next SaveLogs truncates and rewrites it.
                 ButtonColor = Color.white;
 
-                _debugLog = string.Empty;
+                lock (_logLock)
+                {
+                    _debugLog = string.Empty;
+                }
             }
 
             if (GUI.Button(new Rect(width - 160, height - 70, btnWidth, btnHeight), "Send mail"))
@@ -372,9 +382,12 @@ namespace FootbalTycoon.UI.Debugs
             // uses pass through unchanged.
             path = Path.Combine(path, string.Format("log{0}__({1}).txt", _sessionTime.ToShortDateString().Replace("/", "_"), _sessionTime.ToShortTimeString().Replace(":", "_")));
 
-            using (var streamWriter = File.CreateText(path))
+            lock (_logLock)
             {
-                streamWriter.Write(_debugLog);
+                using (var streamWriter = File.CreateText(path))
+                {
+                    streamWriter.Write(_debugLog);
+                }
             }
 
             MonoLog.Log(MonoLogChannel.Configs, "Saving log " + path);
@@ -391,6 +404,7 @@ namespace FootbalTycoon.UI.Debugs
         /// </summary>
         private readonly DateTime _sessionTime = DateTime.Now;
         private string _debugLog = string.Empty;
+        private readonly object _logLock = new object();
         private DebugPanelState _state;
         private DebugPanelPage _currentPage;
         private Vector2 _scroll;
