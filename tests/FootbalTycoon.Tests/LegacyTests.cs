@@ -100,7 +100,7 @@ namespace FootbalTycoon.Tests
 			Assert.Equal((1, 2, 1, 1), (model.Sponsors.ActiveSponsors.Count, model.Sponsors.RetiredSponsors.Count, model.Sponsors.PendingPayments.Count, model.Sponsors.SponsorsTable.Count));
 			Sponsor sponsor = model.Sponsors.ActiveSponsors[0];
 			Assert.Equal((2, SponsorType.Jersey, SponsorCompany.Pepsi, 300, 1), (sponsor.Level, sponsor.Type, sponsor.Company, sponsor.PaymentAmount, sponsor.PendingPayments));
-			Assert.Equal((1, 2020, DivisionType.B), (model.Trophies.Trophies[0].Place, model.Trophies.Trophies[0].Year, model.Trophies.Trophies[0].Division));
+			Assert.Equal((1, 2020, DivisionType.B, true), (model.Trophies.Trophies[0].Place, model.Trophies.Trophies[0].Year, model.Trophies.Trophies[0].Division, model.Trophies.Trophies[0].IsLeague));
 			Assert.Equal(new[] {1, 2}, model.UserNews.NewsEvents.Select(n => n.SubIndex).ToArray());
 
 			Assert.Equal(("Own FC", 3, "Coach", 7), (model.Team.Name, model.Team.WinRecord, model.Team.Coach.Name, model.Team.Coach.GamesPlayed));
@@ -142,7 +142,6 @@ namespace FootbalTycoon.Tests
 			var cup = Assert.IsType<Cup>(TestGame.Model.Championships.Championship);
 			League league = AssertCommonPartsConverted(cup);
 			Assert.Same(league, cup.OriginLeague);
-			Assert.True(TestGame.Model.Trophies.Trophies[0].IsLeague);
 			Assert.Equal(2, cup.Rounds.Count);
 			Match first = cup.Rounds[0].Matches[0];
 			Assert.IsType<Team>(first.HomeTeam);
@@ -161,7 +160,6 @@ namespace FootbalTycoon.Tests
 			TestGame.Start();
 
 			AssertCommonPartsConverted(Assert.IsType<League>(TestGame.Model.Championships.Championship));
-			Assert.True(TestGame.Model.Trophies.Trophies[0].IsLeague);
 		}
 
 		[Fact]
